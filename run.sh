@@ -6,7 +6,7 @@
 # runs DHOAgent.exe under Mono from its build folder (its data folder). A display is started when
 # DISPLAY is unset. Server logs go to $RUN_LOGS (default /tmp/dhoagent-run). Port 80 is taken only
 # when free (several runs may share one guide-site server). LATEST_VERSION is the newest program
-# version the web stand-in announces (default: this build's AgentApplication.VERSION).
+# version the web stand-in announces (default 2012091901, the AgentApplication.VERSION of this build).
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 source "$ROOT/stubs/env.sh"

@@ -648,6 +648,7 @@ namespace DHOAgent {
             this.dhoGuideUrl3ToolStripMenuItem.Name = "dhoGuideUrl3ToolStripMenuItem";
             this.dhoGuideUrl3ToolStripMenuItem.ShortcutKeyDisplayString = null;
             this.dhoGuideUrl3ToolStripMenuItem.Tag = "http://info.sailwiki.example";
+            this.dhoGuideUrl3ToolStripMenuItem.Click += new System.EventHandler(this.dhoGuideUrlToolStripMenuItem_Click);
             // 
             // dhoGuideUrl4ToolStripMenuItem
             // 
@@ -658,6 +659,7 @@ namespace DHOAgent {
             this.dhoGuideUrl4ToolStripMenuItem.Name = "dhoGuideUrl4ToolStripMenuItem";
             this.dhoGuideUrl4ToolStripMenuItem.ShortcutKeyDisplayString = null;
             this.dhoGuideUrl4ToolStripMenuItem.Tag = "http://x.sailwiki.example";
+            this.dhoGuideUrl4ToolStripMenuItem.Click += new System.EventHandler(this.dhoGuideUrlToolStripMenuItem_Click);
             // 
             // toolStripSeparator8
             // 

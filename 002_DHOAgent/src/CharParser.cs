@@ -115,6 +115,7 @@ namespace DHOAgent
 			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
 			format.Alignment = StringAlignment.Center;
 			
+			// 24 bits, not 16 (Format16bppRgb555): libgdiplus, which Mono draws with, cannot draw on a 16-bit bitmap.
 			using (Bitmap bitmap = new Bitmap(width * 16, height * 16, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
 			{
 				using (Graphics g = Graphics.FromImage(bitmap))

@@ -32,9 +32,6 @@ namespace DHOAgent
 		public static extern bool RegisterHotKey(nint hWnd, int id, uint fsModifiers, uint vk);
 
 		[DllImport("user32.dll", CharSet = CharSet.Unicode)]
-		public static extern bool UnregisterHotKey(nint hWnd, int id);
-
-		[DllImport("user32.dll", CharSet = CharSet.Unicode)]
 		public static extern short GetAsyncKeyState(int vKey);
 	}
 }

@@ -426,27 +426,8 @@ namespace DHOAgent
 			
 		}
 		
-		// item.txt lines with two tab-separated columns, which AddItems skips, give an alias and
-		// the item name it stands for.
 		internal static void AddItemAliases(AgentService agent)
 		{
-			List<string> lines = FileUtils.readAllLines(AgentApplication.GetProgramFolder() + "\\item.txt");
-			int count = 0;
-			if (lines != null)
-			{
-				foreach (string line in lines)
-				{
-					if (line.Length == 0 || line[0] == '#')
-						continue;
-					string[] columns = StringUtils.Split(line, StringUtils.DELIMITER_TAB);
-					if (columns.Length == 2)
-					{
-						agent.AddItemAlias(columns[0], columns[1]);
-						count++;
-					}
-				}
-			}
-			Logger.Info("Loaded " + count + " item aliases");
 		}
 	}
 }

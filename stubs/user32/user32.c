@@ -294,11 +294,6 @@ int RegisterHotKey(void *hwnd, int id, unsigned int modifiers, unsigned int vk)
 	return 0;
 }
 
-int UnregisterHotKey(void *hwnd, int id)
-{
-	return 0;
-}
-
 static int keysyms_of(int vk, KeySym *ks)
 {
 	if ((vk >= 'A' && vk <= 'Z') || (vk >= '0' && vk <= '9')) {

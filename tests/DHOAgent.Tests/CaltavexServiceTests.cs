@@ -44,7 +44,7 @@ namespace DHOAgent.Tests
             Recorder rec = new Recorder();
             CaltavexService service = new CaltavexService(rec);
             CaltavexUser me = new CaltavexUser("bob", "Bob");
-            me.SetProfileForTest("p1");
+            me.profile = "p1";
             Assert.True(service.Connect("127.0.0.1", port, "lobby", me));
             Assert.False(service.Connect("127.0.0.1", port, "lobby", me));
 
@@ -107,15 +107,6 @@ namespace DHOAgent.Tests
             new CaltavexService(rec2).Connect("127.0.0.1", port, "x", new CaltavexUser("a", "A"));
             Assert.Equal("CLOSED", rec2.Next());
             Assert.Equal("FAILED", rec2.Next());
-        }
-    }
-
-    static class CaltavexTestExtensions
-    {
-        /// <summary>SetProfile is internal to the library; the server fills it in a real run.</summary>
-        public static void SetProfileForTest(this CaltavexUser user, string profile)
-        {
-            typeof(CaltavexUser).GetMethod("SetProfile", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(user, new object[] { profile });
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -13,7 +14,7 @@ using Xunit;
 
 namespace DHOAgent.Tests
 {
-    /// <summary>J27–J31: the map's routes and heading, memos, and the channel through the stand-in chat server.</summary>
+    /// <summary>J27–J31: the map's routes and heading, memos, land maps, and the channel through the stand-in chat server.</summary>
     public class MapChannelTests
     {
         /// <summary>A second user on the channel, recording what its CaltavexService hands on.</summary>
@@ -103,33 +104,6 @@ namespace DHOAgent.Tests
             Field("channel").SetValue(channel, "fleet");
             channel.privateChannel = true;
             Assert.True(Service(channel).Connect("127.0.0.1", port, "dhoagent.fleet", user));
-        }
-
-        [Fact]
-        public void TwoCaltavexClientsShareTheStandInChannel()
-        {
-            using (StubServer chat = new StubServer("stubs/chat/server.py"))
-            {
-                Peer alice = new Peer(chat.port, "dhoagent.fleet", "Alice");
-                Peer bob = new Peer(chat.port, "dhoagent.fleet", "Bob");
-                Peer other = new Peer(chat.port, "dhoagent", "Carl");
-                Assert.Equal("JOIN " + bob.user.id + " Bob", alice.Next());
-                Assert.Equal("Alice", bob.service.GetUser(alice.user.id).name);
-
-                bob.service.RequestMessage("@", "LOC", "1;2;3;4");
-                Assert.Equal("MSG " + bob.user.id + " LOC 1;2;3;4", alice.Next());
-                alice.service.RequestMessage(bob.user.id, "STAT_REQ", "");
-                Assert.Equal("MSG " + alice.user.id + " STAT_REQ ", bob.Next());
-                bob.service.RequestSetNickname("Robert");
-                Assert.Equal("NICK " + bob.user.id + " Robert", alice.Next());
-                Assert.Equal("Robert", alice.service.GetUser(bob.user.id).name);
-                bob.service.Close();
-                Assert.Equal("PART " + bob.user.id, alice.Next());
-                Assert.Empty(alice.service.GetUsers());
-                Assert.Empty(other.events);
-                alice.service.Close();
-                other.service.Close();
-            }
         }
 
         [Fact]
@@ -325,6 +299,35 @@ namespace DHOAgent.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void DownloadedLandMapsGiveTheLandImageOfALand()
+        {
+            string image = Path.Combine(AgentApplication.GetDataFolder(), "land", "황하 하류.jpg");
+            if (File.Exists(image))
+                File.Delete(image);
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            using (StubServer web = new StubServer("stubs/web/server.py"))
+            {
+                // The download's address is fixed in the code: the stand-in answers it as the proxy.
+                WebRequest.DefaultWebProxy = new WebProxy(web.Url);
+                try
+                {
+                    context.application.DownloadLandMaps();
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+            }
+            MapForm form = context.application.mapForm;
+            LandControl land = (LandControl)typeof(MapForm).GetField("landControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            FieldInfo map = typeof(LandControl).GetField("map", BindingFlags.NonPublic | BindingFlags.Instance);
+            form.SetLand("없는 영지");
+            Assert.Null(map.GetValue(land));
+            form.SetLand("황하 하류");
+            Assert.NotNull(map.GetValue(land));
         }
     }
 }

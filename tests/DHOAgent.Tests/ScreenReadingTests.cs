@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using DHOAgent.Screen;
 using Xunit;
@@ -11,7 +12,8 @@ namespace DHOAgent.Tests
 {
     /// <summary>
     /// J7–J10, J17, J18: screens drawn by stubs/screen, read through AgentApplication as UpdateAgent
-    /// hands them on, and the game-client stand-in found through the user32 stand-in.
+    /// hands them on, or through UpdateAgent itself from the game-client stand-in found through the
+    /// user32 stand-in.
     /// </summary>
     public class ScreenReadingTests
     {
@@ -44,10 +46,12 @@ namespace DHOAgent.Tests
             return kind(d).bitmap;
         }
 
+        /// <summary>The screenshot that the game-client stand-in shows, and reloads when it changes.</summary>
+        static string png = Path.Combine(Path.GetTempPath(), "screen-reading-" + Process.GetCurrentProcess().Id + ".png");
+
         /// <summary>The game-client stand-in showing a drawn town screen, once the program can find it.</summary>
         static Process StartClient()
         {
-            string png = Path.Combine(Path.GetTempPath(), "screen-reading-" + Process.GetCurrentProcess().Id + ".png");
             Draw(ScreenPainter.Town).Save(png);
             Process client = Process.Start(new ProcessStartInfo(Path.Combine(StubServer.RepoRoot(), "stubs/client/game-client"), png) { UseShellExecute = false });
             for (int i = 0; i < 50 && context.clientService.CheckClient() == null; i++)
@@ -144,22 +148,42 @@ namespace DHOAgent.Tests
             aide.valid = false;
         }
 
-        [Fact]
-        public void MarketWindowPricesAreUploadedOnlyWithAServer()
+        /// <summary>One pass of the program's timer (UpdateAgent), on what the game-client stand-in shows.</summary>
+        static string UpdatePass()
         {
+            return TestSupport.Log(() => typeof(AgentApplication).GetMethod("UpdateAgent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null));
+        }
+
+        [Fact]
+        public void UpdatePassUploadsTheMarketWindowOnlyWithAServer()
+        {
+            Process client = StartClient();
             using (StubServer web = new StubServer("stubs/web/server.py")) {
-                context.option.apiUrl = web.Url + "/dhoagent/api";
-                Bitmap market = Draw(ScreenPainter.Market, "buy=후추:1234:105:1", "sell=후추:2500:120:-1", "chat=교역소주인:이번엔 특별히 싸게 주지");
-                context.option.serverId = 0;
-                Assert.Contains("[STAT] 시세 입력 불가 - 서버 미설정", TestSupport.Log(() => app.UpdatePrice(market, app.UpdateUserStatus(Draw(ScreenPainter.Town, "city=리스본"), new Client(), true))));
-                context.option.serverId = 1;
-                string log = TestSupport.Log(() => app.UpdatePrice(market, app.UpdateUserStatus(Draw(ScreenPainter.Town, "city=리스본"), new Client(), true)));
-                Assert.Contains("[STAT] 리스본 2개의 시세 입력", log);
-                PriceResult result = context.priceService.FetchFromServer(agent.GetCityByName("리스본", false));
-                context.option.serverId = 0;
-                Assert.Equal("이번엔 특별히 싸게 주지", result.status);
-                Assert.Equal(new[] { "B 후추 1234 105 1", "S 후추 2500 120 -1" },
-                    result.priceList.ConvertAll(p => (p.type == Price.TYPE_SELL ? "S " : "B ") + p.name + " " + p.value + " " + p.rate + " " + p.trend).ToArray());
+                try {
+                    context.option.apiUrl = web.Url + "/dhoagent/api";
+                    context.option.serverId = 0;
+                    app.ToggleAutoUpdate();
+                    // the town's status bar gives the city; the market window then covers it
+                    UpdatePass();
+                    Assert.Equal("리스본", agent.userStatus.city.name);
+                    Draw(ScreenPainter.Market, "buy=후추:1234:105:1", "sell=후추:2500:120:-1", "chat=교역소주인:이번엔 특별히 싸게 주지").Save(png);
+                    string log = "";
+                    for (int i = 0; i < 50 && !log.Contains("[STAT] 시세 입력 불가 - 서버 미설정"); i++) {
+                        Thread.Sleep(100);
+                        log = UpdatePass();
+                    }
+                    Assert.Contains("[STAT] 시세 입력 불가 - 서버 미설정", log);
+                    context.option.serverId = 1;
+                    Assert.Contains("[STAT] 리스본 2개의 시세 입력", UpdatePass());
+                    PriceResult result = context.priceService.FetchFromServer(agent.GetCityByName("리스본", false));
+                    Assert.Equal("이번엔 특별히 싸게 주지", result.status);
+                    Assert.Equal(new[] { "B 후추 1234 105 1", "S 후추 2500 120 -1" },
+                        result.priceList.ConvertAll(p => (p.type == Price.TYPE_SELL ? "S " : "B ") + p.name + " " + p.value + " " + p.rate + " " + p.trend).ToArray());
+                } finally {
+                    context.option.serverId = 0;
+                    app.ToggleAutoUpdate();
+                    client.Kill();
+                }
             }
         }
 

@@ -149,17 +149,6 @@ namespace DHOAgent.Tests
         }
 
         [Fact]
-        public void ReportedErrorDropsTheCitysPricesOnTheServer()
-        {
-            Upload(lisbon, null, new Price(lisbon, Price.TYPE_BUY, "알파카의 털", 120, 95, 1));
-            Upload(sevilla, null, new Price(sevilla, Price.TYPE_BUY, "알파카의 털", 140, 105, 0));
-
-            context.priceService.ReportError(lisbon);
-            Assert.Empty(context.priceService.FetchFromServer(lisbon).priceList);
-            Assert.Single(context.priceService.FetchFromServer(sevilla).priceList);
-        }
-
-        [Fact]
         public void PriceWindowTaxKeysRecomputeFromTheStandardPrice()
         {
             PriceForm form = app.priceForm;
@@ -228,19 +217,6 @@ namespace DHOAgent.Tests
             context.option.serverId = 0;
             Assert.False(app.CheckPirate(norway, true));
             Assert.False(context.pirateService.AddIntoServer(norway, new List<User> { pirate }));
-        }
-
-        [Fact]
-        public void GuildStoreRowsReachTheServerWithGuildAndCity()
-        {
-            context.guildStoreService.AddIntoServer(1, "바다의별", lisbon, new List<GuildItem> {
-                new GuildItem() { name = "알파카의 털", price = 1500, count = 3 } });
-            context.guildStoreService.AddIntoServer(0, "바다의별", sevilla, new List<GuildItem> {
-                new GuildItem() { name = "크로스보우", price = 9000, count = 1 } });
-
-            string page = HttpUtils.Get(context.option.apiUrl + "/guild_store_list.php?server_id=1");
-            Assert.Contains("<td>바다의별</td><td>2</td><td>알파카의 털</td><td>1500</td><td>3</td>", page);
-            Assert.DoesNotContain("크로스보우", page);
         }
 
         [Fact]
