@@ -3,7 +3,8 @@
 # with build.sh). It points the host names that the code fixes at this machine (/etc/hosts),
 # starts the web stand-in (web API on API_PORT, guide site, download and pages on port 80) and the
 # chat server (9001) unless they already run, sets ApiUrl in DHOAgent.ini to the web stand-in, and
-# runs DHOAgent.exe under Mono from its build folder (its data folder). A display is started when
+# runs DHOAgent.exe under Mono from its build folder (its data folder; with DEPLOYMENT_DIR set, the
+# program is a ClickOnce install there and its data folder is $DEPLOYMENT_DIR/Data). A display is started when
 # DISPLAY is unset. Server logs go to $RUN_LOGS (default /tmp/dhoagent-run). Port 80 is taken only
 # when free (several runs may share one guide-site server). LATEST_VERSION is the newest program
 # version the web stand-in announces (default 2012091901, the AgentApplication.VERSION of this build).
@@ -47,7 +48,10 @@ if ! listening 9001; then
 fi
 for i in 1 2 3 4 5 6 7 8 9 10; do listening "$API_PORT" && listening 9001 && break; sleep 0.3; done
 
-INI="$BIN/DHOAgent.ini"
+# the data folder: the program's own, or the deployment's (DEPLOYMENT_DIR, see stubs/System.Deployment)
+DATA="${DEPLOYMENT_DIR:+$DEPLOYMENT_DIR/Data}"
+mkdir -p "${DATA:=$BIN}"
+INI="$DATA/DHOAgent.ini"
 touch "$INI"
 sed -i '/^ApiUrl=/d' "$INI"
 echo "ApiUrl=http://127.0.0.1:$API_PORT/dhoagent/api" >> "$INI"

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace DHOAgent.Tests
 {
-    /// <summary>J3, J12, J24, J32–J34: todo.txt and its alarms, aide.txt and discovery.txt, the aide status dialog, DDE and hotkeys.</summary>
+    /// <summary>J3, J6, J12, J24, J32–J34: the update check, todo.txt and its alarms, aide.txt and discovery.txt, the aide status dialog, DDE and hotkeys.</summary>
     public class FilesDdeHotkeyTests
     {
         static AgentContext context = AgentContext.Instance;
@@ -277,6 +277,24 @@ namespace DHOAgent.Tests
                 Assert.Equal("explorer.exe " + AgentApplication.GetDataFolder(), File.ReadAllText(log).Trim());
             } finally {
                 Environment.SetEnvironmentVariable("STUB_LOG", old);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void CheckForUpdateSaysWhenThereIsNoUpdateAndWhenTheCheckFails()
+        {
+            AgentApplication app = App();
+            string dir = TempDir();
+            // the System.Deployment stand-in plays a ClickOnce install of version 1.0 in that folder
+            File.WriteAllText(Path.Combine(dir, "installed.txt"), "1.0");
+            Environment.SetEnvironmentVariable("DEPLOYMENT_DIR", dir);
+            try {
+                Assert.Contains("[STAT] 업데이트가 없음", TestSupport.Log(app.CheckForUpdate));
+                File.WriteAllText(Path.Combine(dir, "available.txt"), "next");
+                Assert.Contains("[STAT] 업데이트 확인 실패", TestSupport.Log(app.CheckForUpdate));
+            } finally {
+                Environment.SetEnvironmentVariable("DEPLOYMENT_DIR", null);
                 Directory.Delete(dir, true);
             }
         }
