@@ -142,16 +142,16 @@ namespace System.Deployment.Application
 						throw new InvalidDeploymentException("No update is offered.");
 					string source = AppDomain.CurrentDomain.BaseDirectory;
 					string target = Path.Combine(folder, available.ToString());
-					string[] files = Directory.GetFiles(source, "*", SearchOption.AllDirectories);
+					FileInfo[] files = new DirectoryInfo(source).GetFiles("*", SearchOption.AllDirectories);
 					long total = 0, done = 0;
-					foreach (string file in files)
-						total += new FileInfo(file).Length;
-					foreach (string file in files)
+					foreach (FileInfo file in files)
+						total += file.Length;
+					foreach (FileInfo file in files)
 					{
-						string copy = Path.Combine(target, file.Substring(source.Length).TrimStart(Path.DirectorySeparatorChar));
+						string copy = Path.Combine(target, file.FullName.Substring(source.Length).TrimStart(Path.DirectorySeparatorChar));
 						Directory.CreateDirectory(Path.GetDirectoryName(copy));
-						File.Copy(file, copy, true);
-						done += new FileInfo(file).Length;
+						file.CopyTo(copy, true);
+						done += file.Length;
 						DeploymentProgressChangedEventArgs e = new DeploymentProgressChangedEventArgs(total == 0 ? 100 : (int)(done * 100 / total), done, total);
 						operation.Post(state => UpdateProgressChanged?.Invoke(this, e), null);
 					}
