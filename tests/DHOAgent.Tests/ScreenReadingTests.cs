@@ -166,9 +166,11 @@ namespace DHOAgent.Tests
                     // the town's status bar gives the city; the market window then covers it
                     UpdatePass();
                     Assert.Equal("리스본", agent.userStatus.city.name);
-                    Draw(ScreenPainter.Market, "buy=후추:1234:105:1", "sell=후추:2500:120:-1", "chat=교역소주인:이번엔 특별히 싸게 주지").Save(png);
+                    Bitmap market = Draw(ScreenPainter.Market, "buy=후추:1234:105:1", "sell=후추:2500:120:-1", "chat=교역소주인:이번엔 특별히 싸게 주지");
                     string log = "";
+                    // feh may keep the old picture when the file changes within the second it was loaded: written again until read
                     for (int i = 0; i < 50 && !log.Contains("[STAT] 시세 입력 불가 - 서버 미설정"); i++) {
+                        market.Save(png);
                         Thread.Sleep(100);
                         log = UpdatePass();
                     }
