@@ -33,10 +33,10 @@ namespace Caltavex {
         private bool connected;
 
         /// <summary>
-        /// Despite the name this is a stack, so a reply is paired with the most recently sent
-        /// request that is still pending, not the oldest.
+        /// A reply is paired with the oldest request that is still pending, as the server answers in
+        /// the order the requests went out.
         /// </summary>
-        private Stack<Request> requestQueue = new Stack<Request>();
+        private Queue<Request> requestQueue = new Queue<Request>();
         private Dictionary<string, CaltavexUser> userMap = new Dictionary<string, CaltavexUser>();
 
         /// <summary>Construct a CaltavexService with a given CaltavexListener.</summary>
@@ -122,7 +122,13 @@ namespace Caltavex {
                 if (threadCopy != null)
                 {
                     // Close is also called from the reader thread itself through SendRequest, and
-                    // in that case this aborts the calling thread.
+                    // in that case this aborts the calling thread. Another thread's reader is no
+                    // longer this connection's thread once aborted, so its finally leaves the
+                    // closing to this call.
+                    if (threadCopy != Thread.CurrentThread)
+                    {
+                        thread = null;
+                    }
                     threadCopy.Abort();
                     thread = null;
                 }
@@ -149,8 +155,10 @@ namespace Caltavex {
             }
 
             requestQueue.Clear();
-            // Cleared without taking the userMap lock that GetUsers and the event handlers take.
-            userMap.Clear();
+            lock (userMap)
+            {
+                userMap.Clear();
+            }
             listener.OnConnectionClosed();
         }
 
@@ -173,8 +181,8 @@ namespace Caltavex {
             Thread threadLocal = new Thread(Run);
             // The reader starts before the USER line is written so its reply cannot arrive with no
             // thread reading.
-            threadLocal.Start();
             thread = threadLocal;
+            threadLocal.Start();
 
             // write user info
             RequestUser(channel, user);
@@ -212,8 +220,12 @@ namespace Caltavex {
             finally
             {
                 // Passing false keeps Close from aborting this same thread while it is still
-                // unwinding.
-                Close(false);
+                // unwinding. A reader that is no longer the connection's thread was aborted by a
+                // Close on another thread, which closes the connection itself.
+                if (thread == Thread.CurrentThread)
+                {
+                    Close(false);
+                }
             }
         }
 
@@ -247,13 +259,13 @@ namespace Caltavex {
             // send
             try
             {
-                // Writing and pushing under one lock keeps the stack order equal to the order the
+                // Writing and queueing under one lock keeps the queue order equal to the order the
                 // lines went out, which ProcessResponse depends on.
                 lock (requestQueue)
                 {
                     writer.WriteLine(line);
                     writer.Flush();
-                    requestQueue.Push(new Request(command));
+                    requestQueue.Enqueue(new Request(command));
                 }
             }
             catch (Exception e)
@@ -412,7 +424,7 @@ namespace Caltavex {
                     listener.OnJoinEvent(tokens[1], tokens[2], tokens[3]);
                 }
 
-                // return early while original request is still on stack //
+                // return early while original request is still pending //
                 return;
             } else {
                 // handle single responses //
@@ -423,7 +435,7 @@ namespace Caltavex {
                         // drop responses without a pending request //
                         return;
                     }
-                    originalRequest = requestQueue.Pop();
+                    originalRequest = requestQueue.Dequeue();
                 }
             }
 

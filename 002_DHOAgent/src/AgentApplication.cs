@@ -232,7 +232,7 @@ namespace DHOAgent {
 		private void timer_Elapsed(object sender, EventArgs e) {
 			// Only every updateTick-th tick does work; with 2, ticks 2, 4 and 6 update and ticks
 			// 1, 3 and 5 do nothing.
-			if ((++count) % updateTick == 0) {
+			if (Interlocked.Increment(ref count) % updateTick == 0) {
 				UpdateAgent();
 			}
 		}
@@ -395,11 +395,14 @@ namespace DHOAgent {
 				return;
 			}
 
-			// Skips the pass if the previous one is still running.
-			if (updating) {
-				return;
+			// Skips the pass if the previous one is still running; the lock keeps two timer
+			// threads from both passing the check.
+			lock (this) {
+				if (updating) {
+					return;
+				}
+				updating = true;
 			}
-			updating = true;
 
 			if (browserForm.Visible) {
 				browserForm.tick();
@@ -570,8 +573,8 @@ namespace DHOAgent {
 
 			for (int i = start + 1; i < messages.Count; i++) {
 				String msg = messages[i];
-				// The ellipsis character is removed before matching, and the cleaned text is what
-				// gets stored as lastSystemMessage.
+				// The ellipsis character is removed before matching; the text as read is what gets
+				// stored as lastSystemMessage, as the next pass compares the read text with it.
 				msg = msg.Replace("…", "");
 
 				String type = null;
@@ -600,7 +603,7 @@ namespace DHOAgent {
 				// re-scanned on the next pass unless a later message matches.
 				if (type != null) {
 					context.channelService.RequestLog(type);
-					lastSystemMessage = msg;
+					lastSystemMessage = messages[i];
 				}
 			}
 		}
@@ -837,6 +840,7 @@ namespace DHOAgent {
 				SaveDiscoveryList(GetDiscoveryFileName(), null);
 				SaveOptions();
 
+				timer.Stop();
 				agentService.Stop();
 				context.rpcService.Stop();
 				context.ddeService.Stop();
@@ -1292,6 +1296,7 @@ namespace DHOAgent {
 			Graphics g = Graphics.FromImage(bitmap);
 			agentService.SaveImage(bitmap);
 			context.agentService.GetUserList(bitmap);
+			g.Dispose();
 			logForm.Show();
 		}
 

@@ -378,14 +378,15 @@ namespace DHOAgent {
 
         internal void CheckInvestmentTab() {
             // Once 3000 ms have passed since the last message or investment display, the stamp is
-            // reset, then the main panel is shown and the investment panel hidden on the UI
-            // thread.
+            // reset, then the main panel is shown and the investment and message panels hidden on
+            // the UI thread.
             if (tabTime > 0) {
                 if (AgentApplication.currentTimeMills - tabTime > 3000) {
                     tabTime = 0;
                     Invoke(new DelegateUtils.Callback(() => {
                         mainControl.Show();
                         investmentControl.Hide();
+                        messageControl.Hide();
                     }));
                 }
             }

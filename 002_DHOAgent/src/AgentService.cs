@@ -360,7 +360,7 @@ namespace DHOAgent
 
 		/// <summary>
 		/// Unlike the other readers, this does not check for a failed capture, so the result may be
-		/// null.
+		/// null and its callers check it.
 		/// </summary>
 		public Bitmap CheckBitmap(Bitmap bitmap) {
 			if(bitmap == null) bitmap = context.clientService.CaptureBitmap();
@@ -376,6 +376,7 @@ namespace DHOAgent
 		internal List<UserDiscovery> GetDiscoveryList(Bitmap bitmap) {
 			if(!CheckInit()) return null;
 			bitmap = CheckBitmap(bitmap);
+			if(bitmap == null) return null;
 			
 			List<UserDiscovery> dList = new List<UserDiscovery>();
 			// Offsets centre an 800x600 layout in a larger window; for a 1024x768 capture dx = 112
@@ -416,6 +417,7 @@ namespace DHOAgent
 		public List<User> GetUserList(Bitmap bitmap) {
 			if(!CheckInit()) return null;
 			bitmap = CheckBitmap(bitmap);
+			if(bitmap == null) return null;
 			
 			List<User> uList = new List<User>();
 			int dx = (bitmap.Width - 800) / 2, dy = (bitmap.Height - 600) / 2;
@@ -809,7 +811,7 @@ namespace DHOAgent
 				String name = StringParser.Parse(bitmap, 12, dy + 468 + 20 * i, color, 64);
 				if(name == "교역소주인" || name == "교역소의 도제") {
 					playerResponse = StringParser.Parse(bitmap, 156, dy + 468 + 20 * i, color, 64);
-					if(playerResponse == null || (playerResponse != "고맙네" && playerResponse.IndexOf("특별히") <= 0)) break; 
+					if(playerResponse == null || (playerResponse != "고맙네" && playerResponse.IndexOf("특별히") < 0)) break; 
 				}
 			}
 			

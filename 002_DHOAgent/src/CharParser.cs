@@ -150,6 +150,9 @@ namespace DHOAgent
 					_pixelsMap[c] = pixels;
 				}
 			}
+			font.Dispose();
+			brush.Dispose();
+			format.Dispose();
 			
 			Logger.Info("font created");
 		}

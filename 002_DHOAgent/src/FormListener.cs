@@ -69,6 +69,11 @@ namespace DHOAgent
 				}
 				oldLocation = newLocation;
 			}
+			else
+			{
+				// A move without Shift is not passed on, but the next Shift-drag measures from here.
+				oldLocation = this.form.Location;
+			}
 		}
 
 		void Form_LocationChanged(object sender, EventArgs e)

@@ -544,6 +544,7 @@ namespace DHOAgent
 			{
 				brushRect = new SolidBrush(Color.FromArgb(50, ((SolidBrush)brushMemo).Color));
 				DrawRectangle2(g, brushRect, memo.x, memo.y, memo.x2, memo.y2);
+				brushRect.Dispose();
 			}
 			else
 			{
@@ -558,6 +559,10 @@ namespace DHOAgent
 				GraphicsUtils.BrushBlack,
 				zoomedPoint.X + 5,
 				zoomedPoint.Y);
+			if (brushMemo != GraphicsUtils.BrushMemo)
+			{
+				brushMemo.Dispose();
+			}
 		}
 
 		private void mapBoxPaint(object sender, PaintEventArgs e)
@@ -580,15 +585,15 @@ namespace DHOAgent
 				PointF shared = new(
 					(float)sharedLocation.x * mapSize.Width / MapService.NaviWidth,
 					(float)sharedLocation.y * mapSize.Height / MapService.NaviHeight);
-				float x = shared.X - p.X;
+				float x = shared.X - p.X / mapScale;
 				if (x < -(mapSize.Width / 2))
 				{
 					x += mapSize.Width;
 				}
 				x = mapZoom * x / 100;
-				float y = mapZoom * (shared.Y - p.Y) / 100;
+				float y = mapZoom * (shared.Y - p.Y / mapScale) / 100;
 				g.DrawRectangle(GraphicsUtils.PenMagenta2, x - 2.5f, y - 2.5f, 5, 5);
-				g.DrawRectangle(GraphicsUtils.PenMagenta2, x + mapSize.Width - 2.5f, y - 2.5f, 5, 5);
+				g.DrawRectangle(GraphicsUtils.PenMagenta2, x + mapZoom * mapSize.Width / 100 - 2.5f, y - 2.5f, 5, 5);
 			}
 
 			var users = context.agentService.userLocationList;
@@ -958,6 +963,10 @@ namespace DHOAgent
 				{
 					Logger.Ignore(ee);
 				}
+			}
+			if (map != null)
+			{
+				map.Dispose();
 			}
 			map = image;
 			if (image != null)

@@ -148,7 +148,7 @@ namespace DHOAgent
 			{
 				// The right button opens the context menu at the click point instead of starting a
 				// drag.
-				this.contextMenuStripMap.Show(this, e.Location);
+				this.contextMenuStripMap.Show((Control)sender, e.Location);
 			}
 		}
 		

@@ -44,6 +44,7 @@ namespace DHOAgent
 				}
 				Logger.Log("_hashValue[" + i + "]=" + value + ";");
 			}
+			bitmap.Dispose();
 		}
 
 		private static int GetHashValue(Bitmap bitmap, int x, int y, Color color)

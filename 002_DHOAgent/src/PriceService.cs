@@ -97,9 +97,9 @@ namespace DHOAgent {
             if (Logger.IsDebug()) Logger.Debug("update price: " + response);
 
             // The response is only logged. lastCity is updated whatever the response was, and
-            // lastStatus keeps its old value when this call sent no status.
+            // lastStatus keeps its old value when this call sent no status for the same city.
+            if (status != null || city != this.lastCity) this.lastStatus = status;
             this.lastCity = city;
-            if (status != null) this.lastStatus = status;
         }
 
         public PriceResult FetchFromServer(City city) {

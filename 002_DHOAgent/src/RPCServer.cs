@@ -12,7 +12,7 @@ namespace DHOAgent
     private TcpListener listener;
     private Thread thread;
     private bool running;
-    private DelegateUtils.Callback OnStopEvent;
+    internal event DelegateUtils.Callback OnStopEvent;
 
     public abstract void OnStarted();
     public abstract void OnStopped();
@@ -212,6 +212,7 @@ namespace DHOAgent
       {
         stream.Close();
         client.Close();
+        server.OnStopEvent -= new DelegateUtils.Callback(OnStop);
         Thread.CurrentThread.Abort();
       }
     }

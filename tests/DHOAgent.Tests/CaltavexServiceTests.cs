@@ -53,14 +53,15 @@ namespace DHOAgent.Tests
                 StreamReader reader = new StreamReader(peer.GetStream());
                 StreamWriter writer = new StreamWriter(peer.GetStream()) { AutoFlush = true, NewLine = "\n" };
                 Assert.Equal("USER bob@lobby Bob p1", reader.ReadLine());
+                // sent before the USER reply, so the replies below belong to the older USER request
+                service.RequestMessage("@", "LOC", "1;2;3;4");
+                Assert.Equal("MSG @ LOC 1;2;3;4", reader.ReadLine());
                 writer.WriteLine("211 u7 Alice pa");
                 writer.WriteLine("200 u1");
                 Assert.Equal("JOIN u7 Alice pa", rec.Next());
                 Assert.Equal("OK u1", rec.Next());
                 Assert.Equal("u1", me.id);
 
-                service.RequestMessage("@", "LOC", "1;2;3;4");
-                Assert.Equal("MSG @ LOC 1;2;3;4", reader.ReadLine());
                 service.RequestSetNickname("Robert");
                 Assert.Equal("SET NICKNAME Robert", reader.ReadLine());
 
@@ -107,6 +108,33 @@ namespace DHOAgent.Tests
             new CaltavexService(rec2).Connect("127.0.0.1", port, "x", new CaltavexUser("a", "A"));
             Assert.Equal("CLOSED", rec2.Next());
             Assert.Equal("FAILED", rec2.Next());
+        }
+
+        [Fact]
+        public void CloseReportsOnceAndLeavesAQuickReconnectOpen()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            Recorder rec = new Recorder();
+            CaltavexService service = new CaltavexService(rec);
+            service.Connect("127.0.0.1", port, "x", new CaltavexUser("a", "A"));
+            using (TcpClient first = server.AcceptTcpClient())
+            {
+                new StreamReader(first.GetStream()).ReadLine();
+                service.Close();
+                Assert.True(service.Connect("127.0.0.1", port, "x", new CaltavexUser("b", "B")));
+                using (TcpClient peer = server.AcceptTcpClient())
+                {
+                    StreamWriter writer = new StreamWriter(peer.GetStream()) { AutoFlush = true, NewLine = "\n" };
+                    new StreamReader(peer.GetStream()).ReadLine();
+                    writer.WriteLine("200 b");
+                    Assert.Equal("CLOSED", rec.Next());
+                    Assert.Equal("OK b", rec.Next());
+                }
+                Assert.Equal("CLOSED", rec.Next());
+            }
+            server.Stop();
         }
     }
 }

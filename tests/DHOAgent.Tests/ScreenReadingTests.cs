@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using DHOAgent.Screen;
 using Xunit;
 
@@ -192,6 +193,7 @@ namespace DHOAgent.Tests
         [Fact]
         public void AideWindowsMergeIntoOneRecordAndSummary()
         {
+            AgentApplication.currentTimeMills = 1000;
             app.UpdateAide(Draw(ScreenPainter.AideInfo, "name=마리아", "post=회계", "stats=30,40,50,60,70,100", "levels=10,20,15"), new Client(), false);
             Aide aide = context.cacheService.GetAide("마리아");
             Assert.Equal(2, aide.post);
@@ -201,6 +203,12 @@ namespace DHOAgent.Tests
             Assert.Equal(4, context.cacheService.GetAide("마리아").post);
             Assert.Equal("부관: 마리아(10/20/15)\r\n담당:  항  감  회  창 *부  선\r\n스탯:  30  40  50  60  70 100\r\n항해:   0   0   0   0   0   -",
                 context.agentForm.Controls.Find("textBoxMessage", true)[0].Text);
+            // 3 seconds on, the main panel takes the shared area back from the message panel.
+            AgentApplication.currentTimeMills += 3001;
+            context.agentForm.CheckInvestmentTab();
+            FieldInfo shown = typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.False((bool)shown.GetValue(context.agentForm.Controls.Find("messageControl", true)[0]));
+            Assert.True((bool)shown.GetValue(context.agentForm.Controls.Find("mainControl", true)[0]));
         }
     }
 }

@@ -186,6 +186,12 @@ namespace DHOAgent.Tests
             int length = log.Text.Length;
             Invoke("ProcessSystemMessages", agent.GetSystemMessages(Draw(ScreenPainter.SystemMessages, "messages=배가 난파했습니다;이 해역에서 해적 피해가 발생하고 있습니다!")));
             Assert.Equal("홍길동:해적피해\r\n", log.Text.Substring(length));
+            // A line cut short with an ellipsis is matched without it, and is not logged again on the next pass.
+            length = log.Text.Length;
+            List<string> cut = new List<string> { "강풍으로 배가 떠내려가고 있습니다!…" };
+            Invoke("ProcessSystemMessages", cut);
+            Invoke("ProcessSystemMessages", cut);
+            Assert.Equal("홍길동:폭풍\r\n", log.Text.Substring(length));
         }
     }
 }

@@ -147,12 +147,12 @@ namespace DHOAgent.Services
             int y21 = y2 - y1;
             if (x21 > NaviWidth_2)
             {
-                x21 -= NaviWidth_2;
+                x21 -= NaviWidth;
             }
             int x1x = x - x1;
             if (x1x > NaviWidth_2)
             {
-                x1x -= NaviWidth_2;
+                x1x -= NaviWidth;
             }
             return (float)(Math.Abs((y21 * x1x) - (x21 * (y - y1))) / Math.Sqrt(y21 * y21 + x21 * x21));
         }
