@@ -26,7 +26,7 @@ namespace Caltavex {
         /// <summary>Called when a user leaves the server.</summary>
         void OnPartEvent(string userId);
         /// <summary>Called when a user changes their name.</summary>
-        void OnSetNicknameEvent(string p, string p_2);
+        void OnSetNicknameEvent(string userId, string nickname);
         /// <summary>Called when a user sends data to the server.</summary>
         void OnMessageEvent(string userId, string type, params string[] message);
     }

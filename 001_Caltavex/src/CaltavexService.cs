@@ -16,7 +16,7 @@ namespace Caltavex {
         /// Splitting on single spaces keeps empty tokens, so two spaces in a row shift every later
         /// token index by one.
         /// </summary>
-        private static readonly char[] DELIMETER = { ' ' };
+        private static readonly char[] DELIMITER = { ' ' };
 
         private string host;
         private int port;
@@ -136,10 +136,7 @@ namespace Caltavex {
 
             // Run calls Close(false) when the stream ends, so a closed connection is reported to
             // the listener even without an explicit Close.
-            if (connected)
-            {
-                connected = false;
-            }
+            connected = false;
 
             TcpClient clientCopy = client;
             if (clientCopy != null)
@@ -170,8 +167,8 @@ namespace Caltavex {
         private void Start()
         {
             // set up plumbing
-            writer = new System.IO.StreamWriter(client.GetStream());
-            reader = new System.IO.StreamReader(client.GetStream());
+            writer = new StreamWriter(client.GetStream());
+            reader = new StreamReader(client.GetStream());
             client.SendTimeout = 3000;
             // Zero means reads never time out, so Run blocks until a line arrives or the stream
             // closes.
@@ -302,7 +299,7 @@ namespace Caltavex {
         {
             // An event reads "<userId> <TYPE> ...", so tokens[0] is the sender and tokens[1] the
             // type.
-            string[] tokens = line.Split(DELIMETER);
+            string[] tokens = line.Split(DELIMITER);
             if (tokens.Length < 2)
             {
                 // drop malformed events //
@@ -386,7 +383,7 @@ namespace Caltavex {
 
         public void ProcessResponse(string line)
         {
-            string[] tokens = line.Split(DELIMETER);
+            string[] tokens = line.Split(DELIMITER);
             // An empty line still splits into one empty token, so this check must come before
             // tokens[0] is parsed.
             if (line.Length < 1)
@@ -397,15 +394,15 @@ namespace Caltavex {
 
             // split responses //
             Request originalRequest;
-            int clazz;
-            if (!Int32.TryParse(tokens[0], out clazz))
+            int code;
+            if (!Int32.TryParse(tokens[0], out code))
             {
                 // drop malformed responses //
                 return;
             }
             // Codes 201 to 298 leave their request pending, so several of them may reply to one
             // request; 200, 299 and every other code end it.
-            if (clazz > 200 && clazz < 299) {
+            if (code > 200 && code < 299) {
                 // handle multiple responses for one request //
                 lock (requestQueue)
                 {
@@ -418,7 +415,7 @@ namespace Caltavex {
                 }
 
                 // check for join if request
-                if (originalRequest.command == Request.COMMAND_USER && clazz == 211 && tokens.Length >= 4) // "[code] <id> <name> <profile>"
+                if (originalRequest.command == Request.COMMAND_USER && code == 211 && tokens.Length >= 4) // "[code] <id> <name> <profile>"
                 {
                     JoinEvent(tokens[1], tokens[2], tokens[3]);
                     listener.OnJoinEvent(tokens[1], tokens[2], tokens[3]);
@@ -439,7 +436,7 @@ namespace Caltavex {
                 }
             }
 
-            if (clazz == 200) {
+            if (code == 200) {
                 // USER //
                 if (originalRequest.command == Request.COMMAND_USER) {
                     // 200 <id>

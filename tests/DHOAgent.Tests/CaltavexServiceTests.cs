@@ -24,7 +24,7 @@ namespace DHOAgent.Tests
             public void OnUserFailure() { events.Add("USERFAIL"); }
             public void OnJoinEvent(string userId, string name, string profile) { events.Add("JOIN " + userId + " " + name + " " + profile); }
             public void OnPartEvent(string userId) { events.Add("PART " + userId); }
-            public void OnSetNicknameEvent(string p, string p_2) { events.Add("NICK " + p + " " + p_2); }
+            public void OnSetNicknameEvent(string userId, string nickname) { events.Add("NICK " + userId + " " + nickname); }
             public void OnMessageEvent(string userId, string type, params string[] message) { events.Add("MSG " + userId + " " + type + " " + string.Join("|", message)); }
 
             public string Next()

@@ -339,7 +339,7 @@ namespace DHOAgent.Services
         {
         }
 
-        public void OnSetNicknameEvent(string p, string p_2)
+        public void OnSetNicknameEvent(string userId, string nickname)
         {
 
         }
