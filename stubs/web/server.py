@@ -7,7 +7,8 @@ by the Host header:
     guild stores and location servers, all stored in memory per server_id;
   - the guide site (dhoguide.com and the *.sailwiki.example choices): api.php (towns_devel input)
     and a plain page for any other path;
-  - download.example: /dhoagent/publish/land.zip, one blank JPEG per land name of Program.cs;
+  - download.example: /dhoagent/publish/land.zip, one blank JPEG per land name of
+    AgentConfig.LandsAndCities.cs;
   - charts.example price_chart.php, agent-host.example guild_store_list.php, chat.example pages.
 Start: python3 stubs/web/server.py --port 8080 [--port 80] [--version N] [--data DIR]
 Every request is logged to stderr.
@@ -25,7 +26,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-PROGRAM_CS = os.path.join(HERE, "..", "..", "002_DHOAgent", "src", "Program.cs")
+LANDS_CS = os.path.join(HERE, "..", "..", "002_DHOAgent", "src", "AgentConfig.LandsAndCities.cs")
 
 lock = threading.Lock()
 prices = {}         # (server, city_id, "B"/"S", item) -> [(time, value, rate, trend), ...]
@@ -303,7 +304,7 @@ def main():
     parser.add_argument("--bind", default="127.0.0.1")
     parser.add_argument("--version", help="number served as version.txt")
     parser.add_argument("--data", help="folder whose version.txt, if present, overrides --version")
-    parser.add_argument("--lands", default=PROGRAM_CS, help="source file with the AddLand names")
+    parser.add_argument("--lands", default=LANDS_CS, help="source file with the AddLand names")
     options = parser.parse_args()
     servers = [ThreadingHTTPServer((options.bind, port), Handler) for port in options.port]
     for server in servers[1:]:
