@@ -649,12 +649,12 @@ namespace DHOAgent {
 				if (itemName != null) {
 					// The price text colour is sampled from the row itself, and the background
 					// colour is fixed.
-					Color corlor = bitmap.GetPixel(x + 299, y + 151 + j * 56);
-					Color corlor2 = Color.FromArgb (32, 32, 64);
-					int price = NumberParser2.Parse (bitmap, x + 318, y + 138 + j * 56, true, corlor, 32, corlor2, 32);
+					Color priceColor = bitmap.GetPixel(x + 299, y + 151 + j * 56);
+					Color backgroundColor = Color.FromArgb (32, 32, 64);
+					int price = NumberParserGuildPrice.Parse (bitmap, x + 318, y + 138 + j * 56, true, priceColor, 32, backgroundColor, 32);
 					// Rows priced below 1000 are not recorded.
 					if (price >= 1000) {
-						int count = NumberParser3.Parse (bitmap, x + 138, y + 140 + j * 56, true, Color.White, 32, Color.Black, 32);
+						int count = NumberParserGuildCount.Parse (bitmap, x + 138, y + 140 + j * 56, true, Color.White, 32, Color.Black, 32);
 						// Only the last three digits of the parsed count are kept; 12345 becomes
 						// 345.
 						count %= 1000;

@@ -153,9 +153,9 @@ namespace DHOAgent.Screen
 				p.Fill(dx + 80, y, 280, 52, Row);
 				p.DrawText(f[0], dx + 154, y + 8, Color.White);
 				p.bitmap.SetPixel(dx + 299, y + 41, fg);
-				p.DrawMaskDigits("NumberParser2", long.Parse(f[1]), dx + 318, y + 28, true, fg, Row);
+				p.DrawMaskDigits("NumberParserGuildPrice", long.Parse(f[1]), dx + 318, y + 28, true, fg, Row);
 				p.Fill(dx + 84, y + 30, 62, 16, Color.Black);
-				p.DrawMaskDigits("NumberParser3", long.Parse(f[2]), dx + 138, y + 30, true, Color.White, Color.Black);
+				p.DrawMaskDigits("NumberParserGuildCount", long.Parse(f[2]), dx + 138, y + 30, true, Color.White, Color.Black);
 			}
 			return p;
 		}

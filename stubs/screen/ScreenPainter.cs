@@ -1,8 +1,9 @@
 /*
  * A tool that draws game client screens from given values, for runs and tests: not part of the
  * program. Text is drawn one character per cell in the font CharParser reads ("굴림체", aliased by
- * stubs/fontconfig); the digits of NumberParser and NumberParser2/3 are drawn from the program's
- * own tables and masks, read from its assembly by reflection, and flags from its flag images.
+ * stubs/fontconfig); the digits of NumberParser, NumberParserGuildPrice and NumberParserGuildCount
+ * are drawn from the program's own tables and masks, read from its assembly by reflection, and
+ * flags from its flag images.
  * Each screen kind lives in its own partial file and is registered in Program.cs.
  */
 using System;
@@ -100,7 +101,7 @@ namespace DHOAgent.Screen
 		}
 
 		/// <summary>
-		/// Digits for NumberParser2 or NumberParser3 (parser names the class), right to left from
+		/// Digits for NumberParserGuildPrice or NumberParserGuildCount (parser names the class), right to left from
 		/// the cell at x: a pixel only text may be is fg, one only background may be is bg, one
 		/// neither may be is midway between them.
 		/// </summary>
