@@ -389,7 +389,7 @@ namespace DHOAgent {
             // The clock is advanced before the readiness checks, so it moves on even while the
             // agent is not ready.
             currentTimeMills = TimeUtils.GetVirtualTimeMills();
-            agentForm.UpdateXXX();
+            agentForm.ClearExpiredStatus();
 
 			if (!agentService.inited) {
 				return;
@@ -493,7 +493,7 @@ namespace DHOAgent {
 								s = StringParser.Parse (bitmap, 120, 14, Color.Black, 0);
 								if (s == "이 도시에 투자합니다. 투자하면 자국의 영향도가 높아집니다") {
 									// 0 for 팝업 윈도우
-									UpdateInvestment2 (bitmap, false);
+									UpdateInvestDialog (bitmap, false);
 								}
 							} else if (s == "가") {
 								s = StringParser.Parse (bitmap, 168, 14, Color.Black, 0);
@@ -903,7 +903,7 @@ namespace DHOAgent {
 				ToggleAutoUpdate();
 			} else if ("GoogleMap".Equals(name)) {
 				Point point = mapForm.GetNaviPoint();
-				browserForm.NavigateGoogleEarch(point.X, point.Y);
+				browserForm.NavigateGoogleEarth(point.X, point.Y);
 			}
 		}
 
@@ -994,7 +994,7 @@ namespace DHOAgent {
 			if (!change) {
 				aide = agentService.UpdateAide (bitmap);
 			} else {
-				aide = agentService.UpdateAide2 (bitmap);
+				aide = agentService.UpdateAidePostChange (bitmap);
 			}
 			if (aide == null) {
 				return;
@@ -1156,7 +1156,7 @@ namespace DHOAgent {
 			}
 
 			if (city != null) {
-				ShowLocaiton(city.x, city.y, true);
+				ShowLocation(city.x, city.y, true);
 				if (option.serverId > 0) {
 					PriceResult result = agentService.GetPriceList(city);
 					if (result != null) {
@@ -1202,21 +1202,21 @@ namespace DHOAgent {
 		public void SearchKeyword() {
 			agentForm.ShowMainControl();
 			if (agentForm.mainControl.textBoxKeyword.Text.Length == 0) {
-				browserForm.Navigate(GuideService.DHOGuidUrl + "/");
+				browserForm.Navigate(GuideService.DHOGuideUrl + "/");
 				return;
 			}
 			QueryStringBuilder qs = new QueryStringBuilder();
 			qs.Append("mid=home&act=info_search");
 			qs.Append("is_keyword", agentForm.mainControl.textBoxKeyword.Text);
-			browserForm.Navigate(GuideService.DHOGuidUrl + "/", qs.ToString(), true);
+			browserForm.Navigate(GuideService.DHOGuideUrl + "/", qs.ToString(), true);
 		}
 
 		/// <summary>
 		/// Records alliance data from the invest dialog. The updated flag on the Investment makes
 		/// this happen once per record, not once per pass.
 		/// </summary>
-		public void UpdateInvestment2(Bitmap bitmap, bool commit) {
-			Investment investment = agentService.UpdateInvestmentInfo2(bitmap);
+		public void UpdateInvestDialog(Bitmap bitmap, bool commit) {
+			Investment investment = agentService.UpdateInvestDialogInfo(bitmap);
 			if (investment == null) {
 				return;
 			}
@@ -1630,7 +1630,7 @@ namespace DHOAgent {
 		/// <summary>
 		/// Centres the map on the point; the share argument is not read.
 		/// </summary>
-		internal void ShowLocaiton(int x, int y, bool share) {
+		internal void ShowLocation(int x, int y, bool share) {
 			mapForm.SetCenterPoint(x, y);
 		}
 

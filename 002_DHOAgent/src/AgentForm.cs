@@ -4,7 +4,7 @@
  * internal methods to post status text, city names, investment details and messages, often through
  * Invoke so the work runs on the UI thread. Four panels share one area, and only one is visible at
  * a time. Time stamps taken when text or panels change are compared against the current time by
- * UpdateXXX and CheckInvestmentTab. Those checks clear the status after 5 seconds and return from
+ * ClearExpiredStatus and CheckInvestmentTab. Those checks clear the status after 5 seconds and return from
  * the investment panel after 3 seconds.
  */
 using Caltavex;
@@ -18,7 +18,7 @@ namespace DHOAgent {
         private AgentContext context;
         /// <summary>
         /// Time the current status text was set; 0 means nothing is waiting to be auto-cleared by
-        /// UpdateXXX.
+        /// ClearExpiredStatus.
         /// </summary>
         private int statusUpdateTime = 0;
         /// <summary>
@@ -80,7 +80,7 @@ namespace DHOAgent {
 
         public void SetStatus(string text) {
             // Non-empty text stamps the time and is also written to the log; null or empty resets
-            // the stamp to 0, which stops UpdateXXX from clearing again and is not logged.
+            // the stamp to 0, which stops ClearExpiredStatus from clearing again and is not logged.
             if (text != null && text != "") {
                 statusUpdateTime = TimeUtils.GetVirtualTimeMills();
                 Logger.Info("[STAT] " + text);
@@ -365,7 +365,7 @@ namespace DHOAgent {
             }
         }
 
-        internal void UpdateXXX() {
+        internal void ClearExpiredStatus() {
             // Called repeatedly. A status set at 10000 and checked at 15001 differs by 5001, which
             // is above 5000, so it is cleared. Clearing sets the stamp to 0, so it happens only
             // once.
@@ -499,7 +499,7 @@ namespace DHOAgent {
         }
 
         private void showHelpToolStripMenuItem_Click(object sender, EventArgs e) {
-            context.application.Navigate(GuideService.DHOGuidUrl + "/wiki/DHOAgent");
+            context.application.Navigate(GuideService.DHOGuideUrl + "/wiki/DHOAgent");
         }
 
         private void checkForUpdateToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -530,9 +530,9 @@ namespace DHOAgent {
         }
 
         private void dhoGuideUrlToolStripMenuItem_Click(object sender, EventArgs e) {
-            // The chosen base address replaces GuideService.DHOGuidUrl, which later builds the
+            // The chosen base address replaces GuideService.DHOGuideUrl, which later builds the
             // help page address in showHelpToolStripMenuItem_Click.
-            GuideService.DHOGuidUrl = ((ToolStripItem)sender).Tag.ToString();
+            GuideService.DHOGuideUrl = ((ToolStripItem)sender).Tag.ToString();
         }
 
         internal void CityNameUpdated() {

@@ -601,7 +601,7 @@ namespace DHOAgent
 		/// different screen layout. It shares the same cached investment and the same 60 second
 		/// reuse rule.
 		/// </summary>
-		public Investment UpdateInvestmentInfo2(Bitmap bitmap) {
+		public Investment UpdateInvestDialogInfo(Bitmap bitmap) {
 			if(!inited) {
 				MessageBox.Show("초기화중... 잠시후 다시 시도해 주세요.");
 				return null;
@@ -857,7 +857,7 @@ namespace DHOAgent
 		/// high green and blue. It stays at its default if no row matches. Levels are set to -1 in
 		/// this layout.
 		/// </summary>
-		internal Aide UpdateAide2(Bitmap bitmap) {
+		internal Aide UpdateAidePostChange(Bitmap bitmap) {
 			int dx = (bitmap.Width - 800) / 2, dy = (bitmap.Height - 600) / 2;
 			Aide aide = new Aide();
 			aide.name = StringParser.Parse(bitmap, dx + 242 , dy + 127);

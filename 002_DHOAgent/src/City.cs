@@ -63,7 +63,7 @@ namespace DHOAgent
 		/// </summary>
 		public string GetURL()
 		{
-			return GuideService.DHOGuidUrl + "/info/towns/" + infoCode;
+			return GuideService.DHOGuideUrl + "/info/towns/" + infoCode;
 		}
 
 		public override string ToString()

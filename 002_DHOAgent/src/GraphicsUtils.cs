@@ -20,7 +20,7 @@ namespace DHOAgent
     public static Brush BrushMagenta;
     public static Brush BrushRed;
     public static Brush BrushGreenYellow;
-    public static Brush BrushXX;
+    public static Brush BrushOrange;
     public static SolidBrush BrushMemo;
 
     public static Pen PenCyan2;
@@ -51,7 +51,7 @@ namespace DHOAgent
       BrushRed = new SolidBrush(Color.Red);
       BrushGreenYellow = new SolidBrush(Color.GreenYellow);
       BrushYellow = new SolidBrush(Color.Yellow);
-      BrushXX = new SolidBrush(Color.Orange);
+      BrushOrange = new SolidBrush(Color.Orange);
       BrushMemo = new SolidBrush(Color.Cyan);
 
       PenCyan2 = new Pen(Color.Cyan, 2);

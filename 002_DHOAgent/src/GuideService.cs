@@ -11,7 +11,7 @@ using System.Xml.XPath;
 namespace DHOAgent {
     public class GuideService {
         
-        public static string DHOGuidUrl = "http://dhoguide.com";
+        public static string DHOGuideUrl = "http://dhoguide.com";
 
         public string userKey;
 
@@ -59,7 +59,7 @@ namespace DHOAgent {
                 q.Append("nation_" + (i + 1), "" + investment.nation[i]);
             }
             q.Append("invest", "" + investment.value);
-            String url = DHOGuidUrl + "/api.php?" + q.ToString();
+            String url = DHOGuideUrl + "/api.php?" + q.ToString();
             // The key is replaced with asterisks in the logged URL.
             if (Logger.IsDebug()) Logger.Debug("URL: " + (String.IsNullOrEmpty(userKey) ? url : url.Replace(userKey, "********")));
             String response = HttpUtils.Get(url);

@@ -35,7 +35,7 @@ namespace DHOAgent
 		
 		public String GetURL()
 		{
-			return GuideService.DHOGuidUrl + "/edit/towns_devel/" + this.city.infoCode;
+			return GuideService.DHOGuideUrl + "/edit/towns_devel/" + this.city.infoCode;
 		}
 		
 		public override String ToString()

@@ -518,13 +518,13 @@ namespace DHOAgent
 
 		private void PaintTodoEntry(Graphics g, TodoEntry todo)
 		{
-			DrawRectangle(g, GraphicsUtils.BrushXX, todo.x, todo.y, 5, 5);
+			DrawRectangle(g, GraphicsUtils.BrushOrange, todo.x, todo.y, 5, 5);
 			var zoomedPoint = GetViewPoint(todo.x, todo.y);
 			GraphicsUtils.DrawString(
 				g,
 				todo.tag,
 				GraphicsUtils.SmallestFont,
-				GraphicsUtils.BrushXX,
+				GraphicsUtils.BrushOrange,
 				GraphicsUtils.BrushBlack,
 				zoomedPoint.X + 5,
 				zoomedPoint.Y);

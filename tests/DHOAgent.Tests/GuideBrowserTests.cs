@@ -36,7 +36,7 @@ namespace DHOAgent.Tests
         public GuideBrowserTests()
         {
             File.Delete(stubLog);
-            GuideService.DHOGuidUrl = "http://dhoguide.com";
+            GuideService.DHOGuideUrl = "http://dhoguide.com";
             context.option.browserCommand = "";
             context.option.browserChrome = false;
             context.option.browserFirefox = true;
@@ -219,7 +219,7 @@ namespace DHOAgent.Tests
         public void InvestSubmitsToTheGuideAndThenFindsNoChange()
         {
             using (StubServer web = new StubServer("stubs/web/server.py")) {
-                GuideService.DHOGuidUrl = web.Url;
+                GuideService.DHOGuideUrl = web.Url;
                 Investment investment = ReadInvestment();
                 Invest("0123456789abcdef0123456789abcdef");
                 Assert.Equal("투자 정보 입력 성공", Status());
@@ -234,15 +234,15 @@ namespace DHOAgent.Tests
         public void InvestOpensTheGuidePageWithoutAValidKeyOrAnAnswer()
         {
             using (StubServer web = new StubServer("stubs/web/server.py")) {
-                GuideService.DHOGuidUrl = web.Url;
+                GuideService.DHOGuideUrl = web.Url;
                 ReadInvestment();
                 Invest("0123456789abcdef0123456789abcde");
                 Assert.False(context.guideService.enabled);
-                GuideService.DHOGuidUrl = "http://127.0.0.1:" + StubServer.FreePort();
+                GuideService.DHOGuideUrl = "http://127.0.0.1:" + StubServer.FreePort();
                 ReadInvestment();
                 Invest("0123456789abcdef0123456789abcdef");
                 Assert.True(context.guideService.enabled);
-                AssertOpened("firefox " + web.Url + "/edit/towns_devel/1", "firefox " + GuideService.DHOGuidUrl + "/edit/towns_devel/1");
+                AssertOpened("firefox " + web.Url + "/edit/towns_devel/1", "firefox " + GuideService.DHOGuideUrl + "/edit/towns_devel/1");
             }
         }
     }

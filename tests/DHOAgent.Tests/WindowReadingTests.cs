@@ -126,7 +126,7 @@ namespace DHOAgent.Tests
             Assert.Equal("리스본", form.investmentControl.textBoxInvestCity.Text);
             Assert.Equal("동맹국:포르투갈 발전도:1200\r\n투자금액:1234567\r\n30%, 20%, 15%, 10%, 5%, 0%, 25%", form.investmentControl.textBoxInvest.Text);
             Assert.True(agent.investment.IsComplete());
-            app.UpdateInvestment2(Draw(ScreenPainter.Invest, "city=세비야", "flag=0", "allied=1", "mayor=잉글랜드"), false);
+            app.UpdateInvestDialog(Draw(ScreenPainter.Invest, "city=세비야", "flag=0", "allied=1", "mayor=잉글랜드"), false);
             Assert.Equal("1\t잉글랜드\r\n2\t포르투갈", Get("city_list.php?server_id=1").Trim());
             app.UpdateInvestment(Draw(ScreenPainter.Investment, "city=아무도시"), false);
             Assert.Equal("투자 정보 인식 불가", Status());

@@ -81,7 +81,7 @@ namespace DHOAgent.Forms
 		/// equirectangular world map: x runs east from longitude 0 over NaviWidth, y runs south
 		/// from latitude 90 over NaviHeight.
 		/// </summary>
-		public void NavigateGoogleEarch(int x, int y)
+		public void NavigateGoogleEarth(int x, int y)
 		{
 			double longitude = x * 360.0 / Services.MapService.NaviWidth;
 			if (longitude > 180)
@@ -118,7 +118,7 @@ namespace DHOAgent.Forms
 				string url = urlList[0];
 				urlList.RemoveAt(0);
 				Text = "브라우저 (" + (urlCount - urlList.Count) + "/" + urlCount + ")";
-				Navigate(GuideService.DHOGuidUrl + url);
+				Navigate(GuideService.DHOGuideUrl + url);
 			});
 		}
 

@@ -410,7 +410,7 @@ namespace DHOAgent.Services
                     {
                         return;
                     }
-                    context.application.ShowLocaiton(x, y, false);
+                    context.application.ShowLocation(x, y, false);
                 }
             }
             else if (type == MESSAGE_LOG)
