@@ -73,7 +73,7 @@ namespace DHOAgent
 			return process.MainWindowHandle;
 		}
 		
-		public nint FindWindow2(ref RECT rect)
+		public nint FindWindowByClassName(ref RECT rect)
 		{
 			nint hWnd = PlatformUSER32.FindWindow(className, null);
 			if (hWnd == System.IntPtr.Zero)
@@ -99,7 +99,7 @@ namespace DHOAgent
 			Client client = new Client();
 
 			RECT rect = new RECT();
-			client.hWnd = FindWindow2(ref rect);
+			client.hWnd = FindWindowByClassName(ref rect);
 			if (client.hWnd == System.IntPtr.Zero)
 				return null;
 

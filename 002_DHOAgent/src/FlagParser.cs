@@ -174,7 +174,7 @@ namespace DHOAgent
         /// Packs the RGB of the two inner corner pixels into integers, shifts the second one left
         /// by one bit and XORs them together.
         /// </summary>
-        public static int GetHashValue2(Bitmap bitmap, int x, int y)
+        public static int GetCornerHashValue(Bitmap bitmap, int x, int y)
         {
             int value = 0;
             Color c = bitmap.GetPixel(x+1, y+1);

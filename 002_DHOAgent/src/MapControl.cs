@@ -223,7 +223,7 @@ namespace DHOAgent
 		/// <summary>
 		/// x1,y1이 한쪽 모서리, x2,y2가 반대편 모서리.
 		/// </summary>
-		private void DrawRectangle2(Graphics g, Brush brush, int x1, int y1, int x2, int y2)
+		private void DrawRectangleByCorners(Graphics g, Brush brush, int x1, int y1, int x2, int y2)
 		{
 			var p1 = GetViewPoint(x1, y1);
 			var p2 = GetViewPoint(x2, y2);
@@ -543,7 +543,7 @@ namespace DHOAgent
 			if (rect) // 네모있는 경우
 			{
 				brushRect = new SolidBrush(Color.FromArgb(50, ((SolidBrush)brushMemo).Color));
-				DrawRectangle2(g, brushRect, memo.x, memo.y, memo.x2, memo.y2);
+				DrawRectangleByCorners(g, brushRect, memo.x, memo.y, memo.x2, memo.y2);
 				brushRect.Dispose();
 			}
 			else

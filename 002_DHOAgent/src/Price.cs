@@ -158,7 +158,7 @@ namespace DHOAgent
 			}
 		}
 		
-		public String GetTrendString2()
+		public String GetTrendSign()
 		{
 			if (trend == 1)
 			{

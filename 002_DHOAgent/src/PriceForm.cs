@@ -132,7 +132,7 @@ namespace DHOAgent
 		// With tax mode on, a price without a standard base can't be recomputed.
 		li.SubItems.Add("?");
 	    }
-	    li.SubItems.Add(price.rate.ToString() + price.GetTrendString2());
+	    li.SubItems.Add(price.rate.ToString() + price.GetTrendSign());
 	    li.SubItems.Add(context.option.priceTimeInMinutes ? price.GetTimeStringInMins() : price.GetTimeString());
 	    int v;
 	    if (context.option.darkenOldPrice)

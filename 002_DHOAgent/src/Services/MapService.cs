@@ -16,22 +16,22 @@ namespace DHOAgent.Services
     class MapService
     {
         /// <summary>
-        /// The map is NaviWidth units wide and wraps horizontally; NaviWidth_2 is the half width
+        /// The map is NaviWidth units wide and wraps horizontally; NaviHalfWidth is the half width
         /// used to choose the shorter way around.
         /// </summary>
         internal static readonly int NaviWidth = 16384;
         internal static readonly int NaviHeight = 8192;
-        internal static readonly int NaviWidth_2 = NaviWidth / 2;
+        internal static readonly int NaviHalfWidth = NaviWidth / 2;
 
         private AgentContext context = AgentContext.Instance;
 
         private List<MapControl> controlList;
         /// <summary>
         /// future is the projected motion in map units per hour, or PointF.Empty when no heading is
-        /// available; future2 holds the last three raw estimates used for smoothing.
+        /// available; futureEstimates holds the last three raw estimates used for smoothing.
         /// </summary>
         internal PointF future;
-        internal PointF[] future2;
+        internal PointF[] futureEstimates;
         /// <summary>
         /// The time stored on myLocation decides recentering in SetMyLocation; last is the end
         /// point of the most recent route segment.
@@ -45,7 +45,7 @@ namespace DHOAgent.Services
         public MapService()
         {
             this.controlList = new List<MapControl>();
-            this.future2 = new PointF[3];
+            this.futureEstimates = new PointF[3];
             this.historyList = new List<NaviPoint>();
         }
 
@@ -145,12 +145,12 @@ namespace DHOAgent.Services
         {
             int x21 = x2 - x1;
             int y21 = y2 - y1;
-            if (x21 > NaviWidth_2)
+            if (x21 > NaviHalfWidth)
             {
                 x21 -= NaviWidth;
             }
             int x1x = x - x1;
-            if (x1x > NaviWidth_2)
+            if (x1x > NaviHalfWidth)
             {
                 x1x -= NaviWidth;
             }
@@ -248,11 +248,11 @@ namespace DHOAgent.Services
             // Wraps the x difference into −8192..8192 so that crossing the map edge counts the
             // short way.
             int dx2 = now.x - prev.x;
-            if (dx2 > NaviWidth_2)
+            if (dx2 > NaviHalfWidth)
             {
                 dx2 -= NaviWidth;
             }
-            else if (dx2 < -NaviWidth_2)
+            else if (dx2 < -NaviHalfWidth)
             {
                 dx2 += NaviWidth;
             }
@@ -264,13 +264,13 @@ namespace DHOAgent.Services
 
             // Shifts the new estimate in and averages all three once the two older slots are
             // non-empty; until then the raw estimate is used.
-            this.future2[0] = this.future2[1];
-            this.future2[1] = this.future2[2];
-            this.future2[2] = new PointF(x, y);
-            if (this.future2[0] != PointF.Empty && this.future2[1] != PointF.Empty)
+            this.futureEstimates[0] = this.futureEstimates[1];
+            this.futureEstimates[1] = this.futureEstimates[2];
+            this.futureEstimates[2] = new PointF(x, y);
+            if (this.futureEstimates[0] != PointF.Empty && this.futureEstimates[1] != PointF.Empty)
             {
-                x = (this.future2[0].X + this.future2[1].X + this.future2[2].X) / 3;
-                y = (this.future2[0].Y + this.future2[1].Y + this.future2[2].Y) / 3;
+                x = (this.futureEstimates[0].X + this.futureEstimates[1].X + this.futureEstimates[2].X) / 3;
+                y = (this.futureEstimates[0].Y + this.futureEstimates[1].Y + this.futureEstimates[2].Y) / 3;
             }
 
             this.future = new PointF(x, y);
