@@ -884,7 +884,7 @@ namespace DHOAgent {
 		/// </summary>
 		public void ProcessHotKey(string name) {
 			if ("City".Equals(name)) {
-				SearchCityInfo(null as String, true);
+				SearchCityInfo(null, true);
 			} else if ("Quest".Equals(name)) {
 				SearchQuest();
 			} else if ("Debug".Equals(name)) {
@@ -892,7 +892,7 @@ namespace DHOAgent {
 			} else if ("Invest".Equals(name)) {
 				// The Invest hotkey passes a null bitmap with commit set, so it goes down the path
 				// that may submit investment data.
-				UpdateInvestment(null as Bitmap, true);
+				UpdateInvestment(null, true);
 			} else if ("Map".Equals(name)) {
 				ToggleMapForm();
 			} else if ("Price".Equals(name)) {
@@ -1151,7 +1151,7 @@ namespace DHOAgent {
 				}
 			} else {
 				agentForm.ShowMainControl();
-				UpdateUserStatus(null as Bitmap, Client.Empty, false);
+				UpdateUserStatus(null, Client.Empty, false);
 				city = agentService.userStatus.targetCity;
 			}
 

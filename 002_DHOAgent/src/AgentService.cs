@@ -147,8 +147,7 @@ namespace DHOAgent
 		}
 		
 		public bool ValidLand(string name) {
-			bool exist = landMap.Contains(name);
-			return exist;
+			return landMap.Contains(name);
 		}
 		
 		internal void AddItem(string name, string type, int flag) {

@@ -109,7 +109,7 @@ namespace DHOAgent
 
 			int size = 11268;
 			int width = 100;
-			int height = (int) (size / width) + 1;
+			int height = size / width + 1;
 			Font font = new Font("굴림체", 15, FontStyle.Regular, GraphicsUnit.Pixel);
 			Brush brush = new SolidBrush(Color.White);
 			StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
@@ -138,8 +138,8 @@ namespace DHOAgent
 
 				for (int i = 0; i < size; i++)
 				{
-					int x = (i % 100) * 16;
-					int y = (i / 100) * 16;
+					int x = (i % width) * 16;
+					int y = (i / width) * 16;
 					int[] pixels = GetPixels(bitmap, x, y, Color.White, 0);
 
 					char c;
@@ -218,11 +218,11 @@ namespace DHOAgent
 				int[] pixels = (int[]) entry.Value;
 				
 				int value = getHashValue(pixels);
-				Object obj = _map[value];
-				if (obj != null)
+				Object chars = _map[value];
+				if (chars != null)
 				{
 					_map.Remove(value);
-					_map.Add(value, obj.ToString() + c);
+					_map.Add(value, chars.ToString() + c);
 				}
 				else
 				{
@@ -233,11 +233,11 @@ namespace DHOAgent
 		
 		public static String getChars(int hashValue)
 		{
-			Object obj = _map[hashValue];
-			if (obj == null)
+			Object chars = _map[hashValue];
+			if (chars == null)
 				return "";
 			
-			return obj.ToString();
+			return chars.ToString();
 		}
 		
 		public static char Parse(int[] pixels, int n)
@@ -249,13 +249,11 @@ namespace DHOAgent
 			}
 
 			int value = getHashValue(pixels);
-			Object obj = _map[value];
-			if (obj == null)
+			Object chars = _map[value];
+			if (chars == null)
 				return '\0';
 			
-			String s = obj.ToString();
-			char[] chars = s.ToCharArray();
-			foreach (char c in chars)
+			foreach (char c in chars.ToString().ToCharArray())
 			{
 			    int[] target = (int[]) _pixelsMap[c];
 				

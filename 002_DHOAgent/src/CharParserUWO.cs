@@ -32,12 +32,12 @@ namespace DHOAgent {
                 return;
             }
             int px = pixels[n];
-            CharParserUWO p = (CharParserUWO)map[(object)pixels[n]];
-            if (p == null) {
-                p = new CharParserUWO(name + "/" + px);
-                map[(object)pixels[n]] = p;
+            CharParserUWO child = (CharParserUWO)map[pixels[n]];
+            if (child == null) {
+                child = new CharParserUWO(name + "/" + px);
+                map[pixels[n]] = child;
             }
-            p.Put(c, pixels, n + 1);
+            child.Put(c, pixels, n + 1);
         }
 
         public char Get(int[] pixels, ref int width) {
@@ -55,9 +55,9 @@ namespace DHOAgent {
                 return c;
             }
             if (n == pixels.Length) return (char)0;
-            CharParserUWO p = (CharParserUWO)map[(object)pixels[n]];
-            if (p == null) return (char)0;
-            return p.Get(pixels, n + 1, ref width);
+            CharParserUWO child = (CharParserUWO)map[pixels[n]];
+            if (child == null) return (char)0;
+            return child.Get(pixels, n + 1, ref width);
         }
 
     }

@@ -138,8 +138,7 @@ namespace DHOAgent
 			writer.WriteLine(builder.ToString());
 			writer.Flush();
 
-			string line = reader.ReadLine();
-			return line;
+			return reader.ReadLine();
 		}
 
 		/// <summary>

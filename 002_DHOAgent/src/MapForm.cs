@@ -308,7 +308,7 @@ namespace DHOAgent
 		{
 			// Tag "0" becomes an empty string before ResetMap, so the default map item and key D0
 			// pass an empty tag rather than "0".
-			if (tag != null && tag.Equals(("0")))
+			if (tag != null && tag.Equals("0"))
 			{
 				tag = "";
 			}
@@ -695,9 +695,9 @@ namespace DHOAgent
 					this.mode = MODE_NONE;
 				}
 				// 0 - 4
-				else if ((UInt32)e.KeyCode >= (UInt32)Keys.D0 && (UInt32)e.KeyCode <= (UInt32)Keys.D4)
+				else if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D4)
 				{
-					this.ChangeMap(((UInt32)e.KeyCode - (UInt32)Keys.D0).ToString());
+					this.ChangeMap((e.KeyCode - Keys.D0).ToString());
 				}
 				else if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Escape)
 				{

@@ -14,8 +14,7 @@ namespace DHOAgent
             IPHostEntry hostEntry = System.Net.Dns.GetHostEntry(host);
             foreach (IPAddress addr in hostEntry.AddressList)
             {
-                string addrString = addr.ToString();
-                return addrString;
+                return addr.ToString();
             }
             return null;
         }

@@ -304,9 +304,8 @@ namespace DHOAgent
 	{
 		ListView lv = (tabControl1.SelectedTab == tabPageBuy ?
 			listViewBuy : listViewSell);
-		ListView.SelectedListViewItemCollection sic = lv.SelectedItems;
 
-		foreach (ListViewItem i in sic)
+		foreach (ListViewItem i in lv.SelectedItems)
 		{
 		    return (Price)i.Tag;
 		}

@@ -44,7 +44,7 @@ namespace DHOAgent.Services
         public static string Encode(string s)
         {
             char[] chars = s.ToCharArray();
-            StringBuilder sb = new StringBuilder(); ;
+            StringBuilder sb = new StringBuilder();
             foreach (char c in chars)
             {
                 switch (c)

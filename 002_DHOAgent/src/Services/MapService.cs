@@ -86,8 +86,7 @@ namespace DHOAgent.Services
 
             if (addHistory)
             {
-                NaviPoint newPoint = new NaviPoint(x, y);
-                this.historyList.Add(newPoint);
+                this.historyList.Add(new NaviPoint(x, y));
                 // The history keeps at most 60 entries, and the oldest is dropped first.
                 if (this.historyList.Count > 60)
                 {
