@@ -1418,10 +1418,10 @@ namespace DHOAgent {
 				return true;
 			}
 
-			String login = seaArea.name;
+			String title = seaArea.name;
 			// An area with an empty name is titled with the server name instead.
-			if (login == "") {
-				login = context.agentService.GetServerName() + " 서버";
+			if (title == "") {
+				title = context.agentService.GetServerName() + " 서버";
 			}
 
 			StringBuilder msg = new StringBuilder("해적 검색");
@@ -1448,9 +1448,9 @@ namespace DHOAgent {
 			}
 
 			if (seaArea == SeaArea.All) {
-				MessageBox.Show(agentForm, msg.ToString(), login, MessageBoxButtons.OK);
+				MessageBox.Show(agentForm, msg.ToString(), title, MessageBoxButtons.OK);
 			} else {
-				Notify(10000, login, msg.ToString(), ToolTipIcon.Warning);
+				Notify(10000, title, msg.ToString(), ToolTipIcon.Warning);
 			}
 
 			return true;
@@ -1693,9 +1693,9 @@ namespace DHOAgent {
 							int pos = line.IndexOf('=');
 							if (pos >= 0) {
 								String name = line.Substring(0, pos).Trim();
-								String[] poses = StringUtils.Split(line.Substring(pos + 1), StringUtils.DELIMITER_SEMICOLON);
-								foreach (String pos0 in poses) {
-									String[] xy = StringUtils.Split(pos0.Trim(), StringUtils.DELIMITER_COMMA);
+								String[] points = StringUtils.Split(line.Substring(pos + 1), StringUtils.DELIMITER_SEMICOLON);
+								foreach (String point in points) {
+									String[] xy = StringUtils.Split(point.Trim(), StringUtils.DELIMITER_COMMA);
 									// Points with a field count other than 2 or 4, or with a
 									// number that will not parse, are dropped one by one; any
 									// other error, such as a missing file, makes the whole call
@@ -1771,13 +1771,13 @@ namespace DHOAgent {
 			if (discoveryList == null) {
 				discoveryList = context.cacheService.GetDiscoveryList();
 			}
-			using (StreamWriter sr = new StreamWriter(fileName, false, Encoding.Default)) {
+			using (StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default)) {
 				foreach (UserDiscovery entry in discoveryList) {
 					StringBuilder sb = new StringBuilder();
 					sb.Append(entry.name);
 					sb.Append(',');
 					sb.Append(entry.reported);
-					sr.WriteLine(sb.ToString());
+					sw.WriteLine(sb.ToString());
 				}
 			}
 		}
@@ -1906,8 +1906,8 @@ namespace DHOAgent {
 			if (aideList == null) {
 				aideList = context.cacheService.GetAideList();
 			}
-			using (StreamWriter sr = new StreamWriter(fileName, false, Encoding.Default)) {
-				sr.WriteLine("#이름,담당,모렙,상렙,군렙,항해,감시,회계,창당,부함,선의");
+			using (StreamWriter sw = new StreamWriter(fileName, false, Encoding.Default)) {
+				sw.WriteLine("#이름,담당,모렙,상렙,군렙,항해,감시,회계,창당,부함,선의");
 				foreach (Aide aide in aideList) {
 					if (!aide.valid) {
 						continue;
@@ -1924,7 +1924,7 @@ namespace DHOAgent {
 						sb.Append(',');
 						sb.Append(aide.days[i]);
 					}
-					sr.WriteLine(sb.ToString());
+					sw.WriteLine(sb.ToString());
 				}
 			}
 		}

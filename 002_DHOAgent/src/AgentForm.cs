@@ -148,9 +148,9 @@ namespace DHOAgent {
             // Only menu items are checked or unchecked, and separators are skipped. A server id of
             // 3 leaves only the item tagged "3" checked, because the match is a string comparison
             // of Tag with the id.
-            foreach (ToolStripItem o in serverToolStripMenuItem.DropDownItems) {
-                if (o is ToolStripMenuItem) {
-                    menuItem = (ToolStripMenuItem)o;
+            foreach (ToolStripItem item in serverToolStripMenuItem.DropDownItems) {
+                if (item is ToolStripMenuItem) {
+                    menuItem = (ToolStripMenuItem)item;
                     menuItem.Checked = (menuItem.Tag.ToString() == serverId.ToString());
                 }
             }
@@ -171,9 +171,9 @@ namespace DHOAgent {
             // The matching item is found by string comparison with its Tag ("250", "500", "1000",
             // "2000"); an interval not in that list leaves every item unchecked but is still
             // stored.
-            foreach (ToolStripItem o in updateIntervalToolStripMenuItem.DropDownItems) {
-                if (o is ToolStripMenuItem) {
-                    menuItem = (ToolStripMenuItem)o;
+            foreach (ToolStripItem item in updateIntervalToolStripMenuItem.DropDownItems) {
+                if (item is ToolStripMenuItem) {
+                    menuItem = (ToolStripMenuItem)item;
                     menuItem.Checked = (menuItem.Tag.ToString() == interval.ToString());
                 }
             }
@@ -403,11 +403,11 @@ namespace DHOAgent {
         internal void ShowControl(Control control) {
             // Exactly the given panel ends up visible; a control that is not in the array leaves
             // all four hidden.
-            foreach (Control o in controls) {
-                if (o == control) {
-                    o.Show();
+            foreach (Control panel in controls) {
+                if (panel == control) {
+                    panel.Show();
                 } else {
-                    o.Hide();
+                    panel.Hide();
                 }
             }
         }

@@ -701,11 +701,11 @@ namespace DHOAgent
 			Color color = bitmap.GetPixel(dx + 674, dy + 187);
 			// A bright probe pixel selects offset 0 and a dark one offset 1, shifting which six
 			// entries of the nation array are filled.
-			int flag = (color.R > 64 && color.G > 64 && color.B > 64) ? 0 : 1;
+			int offset = (color.R > 64 && color.G > 64 && color.B > 64) ? 0 : 1;
 
 			for(int i = 0; i < 6; i++) {
 				development = NumberParser.Parse(bitmap, dx + 498, dy + 179 + 24 * i, 0);
-				if(development >= 0 && !tmpInvestment.committed) tmpInvestment.nation[flag + i] = development;
+				if(development >= 0 && !tmpInvestment.committed) tmpInvestment.nation[offset + i] = development;
 			}
 			
 			long value = NumberParser.ParseLong(bitmap, dx + 652, dy + 361, 1, true);

@@ -28,19 +28,19 @@ namespace DHOAgent
         {
             string name = context.name;
 
-            QueryStringBuilder b = new QueryStringBuilder();
+            QueryStringBuilder query = new QueryStringBuilder();
             if (name != null)
             {
-                b.Append("nickname", name);
+                query.Append("nickname", name);
             }
             // With debug logging enabled, a fixed test room opens instead of the channel's page.
             if (Logger.IsDebug())
             {
-                this.webBrowser1.Navigate("http://chat.example/chat/chat_test.php?cid=dhoagent_test&" + b);
+                this.webBrowser1.Navigate("http://chat.example/chat/chat_test.php?cid=dhoagent_test&" + query);
             }
             else
             {
-                this.webBrowser1.Navigate("http://chat.example/" + channel + "?" + b);
+                this.webBrowser1.Navigate("http://chat.example/" + channel + "?" + query);
             }
         }
     }

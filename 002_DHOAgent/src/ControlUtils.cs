@@ -18,9 +18,9 @@ namespace DHOAgent
 			Set(control, target, SET_TEXT, text, false);
 		}
 		
-		public static void Set(Control control, object target, int method, object obj, bool force)
+		public static void Set(Control control, object target, int method, object value, bool force)
 		{
-			if (obj == null)
+			if (value == null)
 				return;
 			
 			try
@@ -30,20 +30,20 @@ namespace DHOAgent
 					if (method == SET_TEXT)
 					{
 						if (target is Control)
-							((Control)target).Text = obj.ToString();
+							((Control)target).Text = value.ToString();
 						else if (target is ToolStripItem)
-							((ToolStripItem)target).Text = obj.ToString();
+							((ToolStripItem)target).Text = value.ToString();
 					}
 					else if (method == SET_SELECTED_TAB)
 					{
-						if (target is TabControl && obj is TabPage)
-							((TabControl) target).SelectedTab = (TabPage) obj;
+						if (target is TabControl && value is TabPage)
+							((TabControl) target).SelectedTab = (TabPage) value;
 					}
 				}
 				else
 				{
 					SetCallback callback = new SetCallback(ControlUtils.Set);
-					control.Invoke(callback, new object[] {control, target, method, obj, true});
+					control.Invoke(callback, new object[] {control, target, method, value, true});
 				}
 			}
 			catch (Exception e)

@@ -72,16 +72,16 @@ namespace DHOAgent
     public static void DrawCharacters(Graphics g, String s, Font font, Brush brush, int x, int y)
     {
       if (font == null) font = DefaultFont;
-      Char[] ca = s.ToCharArray();
-      for(var i = 0; i < ca.Length; i++)
+      Char[] chars = s.ToCharArray();
+      for(var i = 0; i < chars.Length; i++)
       {
-        if (ca[i] == ' ')
+        if (chars[i] == ' ')
         {
           x += 8;
         }
         else
         {
-          g.DrawString(ca[i].ToString(), font, brush, x + 8, y, DefaultStringFormat);
+          g.DrawString(chars[i].ToString(), font, brush, x + 8, y, DefaultStringFormat);
           x += 16;
         }
       }

@@ -546,11 +546,11 @@ namespace DHOAgent
 			UserStatusResult result = new UserStatusResult();
 			foreach (string line in lines)
 			{
-				int p = line.IndexOf('=');
-				if (p != -1)
+				int index = line.IndexOf('=');
+				if (index != -1)
 				{
-					string key = line.Substring(0, p);
-					string value = line.Substring(p + 1);
+					string key = line.Substring(0, index);
+					string value = line.Substring(index + 1);
 					if (key == NAME_LOCATION)
 					{
 						result.location = value;

@@ -452,16 +452,16 @@ namespace DHOAgent
 
 		private void PaintMap(Graphics g, Point p)
 		{
-			// x1 is the navigation width of the view beyond the right edge, 0 when the view fits;
+			// xOver is the navigation width of the view beyond the right edge, 0 when the view fits;
 			// width is the part from pointTopLeft to the edge.
-			int x1 = p.X - MapService.NaviWidth + viewWidth;
-			if (x1 < 0)
+			int xOver = p.X - MapService.NaviWidth + viewWidth;
+			if (xOver < 0)
 			{
-				x1 = 0;
+				xOver = 0;
 			}
-			int width = viewWidth - x1;
+			int width = viewWidth - xOver;
 			int height = viewHeight;
-			PaintMapRaw(g, p, width, height, x1);
+			PaintMapRaw(g, p, width, height, xOver);
 		}
 
 		/// <summary>

@@ -804,12 +804,12 @@ namespace DHOAgent
 		{
 			// Double-clicking empty space gives no selection, which is ignored; otherwise the map
 			// centers on that user and its tab is shown.
-			UserLocation c = (UserLocation) this.listBoxUser.SelectedItem;
-			if (c == null)
+			UserLocation user = (UserLocation) this.listBoxUser.SelectedItem;
+			if (user == null)
 			{
 				return;
 			}
-			this.SetCenterPoint(c.x, c.y);
+			this.SetCenterPoint(user.x, user.y);
 			this.tabControlNavigation.SelectedTab = tabPageNavigation;
 		}
 		

@@ -54,8 +54,8 @@ namespace DHOAgent
 			{
 				int x1 = x+n%WIDTH;
 				int y1 = y+n/WIDTH;
-				Color color1 = bitmap.GetPixel(x1, y1);
-				if (color1.R >= color.R && color1.G >= color.G && color1.B >= color.B)
+				Color pixel = bitmap.GetPixel(x1, y1);
+				if (pixel.R >= color.R && pixel.G >= color.G && pixel.B >= color.B)
 				{
 					// Pixel n toggles bit n%31, so pixels 31 apart share a bit and two bright ones
 					// cancel; stored hashes only match if built this same way.
@@ -83,8 +83,8 @@ namespace DHOAgent
 				{
 					// The threshold is the darkest channel of one sample pixel, used as grey, so a
 					// cell pixel counts as bright only when all three channels reach it.
-					Color tmp = bitmap.GetPixel(x+17, y+2);
-					int min = Math.Min(tmp.R, Math.Min(tmp.G, tmp.B));
+					Color sample = bitmap.GetPixel(x+17, y+2);
+					int min = Math.Min(sample.R, Math.Min(sample.G, sample.B));
 					color = Color.FromArgb(min, min, min);
 				} 
 				else if (type == 2) 
@@ -105,7 +105,7 @@ namespace DHOAgent
 
 			long result = 0;
 			long count = 1;
-			int count2 = 0;
+			int digitCount = 0;
 
 			while (x >= 0)
 			{
@@ -131,7 +131,7 @@ namespace DHOAgent
 				x -= WIDTH;
 				// Every third digit skips an extra 4 px separator gap; e.g. 1,234 gives 4 + 30 +
 				// 200, then a 12 px step, then 1000, for 1234.
-				if (comma && ++count2%3 == 0) x -= WIDTH/2;
+				if (comma && ++digitCount%3 == 0) x -= WIDTH/2;
 				count *= 10;
 			}
 			return result;

@@ -47,9 +47,9 @@ namespace DHOAgent
 			if (splitted.Length != 7)
 				return null;
 
-			String city = splitted[2];
-			City city2 = City.ValueOfInfoCode(city);
-			if (city2 == null)
+			String infoCode = splitted[2];
+			City city = City.ValueOfInfoCode(infoCode);
+			if (city == null)
 				return null;
 			
 			return new Price()
@@ -57,7 +57,7 @@ namespace DHOAgent
 			 		item = item,
 			 		time = Int32.Parse(splitted[0]),
 			 		type = splitted[1] == "S",
-			 		name = city2.name, 
+			 		name = city.name, 
 			 		value = Int32.Parse(splitted[3]), 
 			 		standard = Int32.Parse(splitted[4]), 
 			 		rate = Int32.Parse(splitted[5]), 

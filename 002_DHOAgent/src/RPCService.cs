@@ -68,13 +68,13 @@ namespace DHOAgent
                 queryString.Append("password", connString.password);
             String url = context.option.apiUrl + "/agent_server_add.php" + "?" + queryString.ToString();
             
-            String text = HttpUtils.Get(url);
-            if (text != null)
-                text = text.Trim();
-            if (text == null || text == "")
-                text = NetworkUtils.GetLocalAddress();
+            String address = HttpUtils.Get(url);
+            if (address != null)
+                address = address.Trim();
+            if (address == null || address == "")
+                address = NetworkUtils.GetLocalAddress();
 
-            String msg = "Server started on " + text + ":" + this.port;
+            String msg = "Server started on " + address + ":" + this.port;
             Logger.Info(msg);
             context.application.Notify(500, "Share Location", msg, ToolTipIcon.Info);
         }

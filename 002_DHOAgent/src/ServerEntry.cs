@@ -11,24 +11,24 @@ namespace DHOAgent
 
     public static ServerEntry Parse(string line)
     {
-      string[] arr = line.Split(StringUtils.DELIMITER_TAB, StringSplitOptions.None);
-      if (arr.Length != 2 && arr.Length != 4) return null;
+      string[] tokens = line.Split(StringUtils.DELIMITER_TAB, StringSplitOptions.None);
+      if (tokens.Length != 2 && tokens.Length != 4) return null;
 
       var sv = new ServerEntry();
-      sv.address = arr[0];
-      if (arr[1] != "")
+      sv.address = tokens[0];
+      if (tokens[1] != "")
       {
-        sv.port = int.Parse(arr[1]);
+        sv.port = int.Parse(tokens[1]);
       }
       else
       {
         sv.port = RPCService.DEFAULT_PORT;
       }
 
-      if (arr.Length == 4)
+      if (tokens.Length == 4)
       {
-        sv.name = arr[2];
-        sv.time = int.Parse(arr[3]);
+        sv.name = tokens[2];
+        sv.time = int.Parse(tokens[3]);
       }
 
       return sv;

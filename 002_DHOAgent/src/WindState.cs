@@ -18,13 +18,13 @@ namespace DHOAgent
 		public void Update()
 		{
 			DateTime now = DateTime.Now;
-			DateTime apocCalendar = now.ToUniversalTime().AddHours(9);
-			if ((int) ((apocCalendar.ToOADate() - 39504.1875) / 0.375) % 2 == 0)
+			DateTime koreaTime = now.ToUniversalTime().AddHours(9);
+			if ((int) ((koreaTime.ToOADate() - 39504.1875) / 0.375) % 2 == 0)
 				this.windType = 1;
 			else 
 				this.windType = 2;
 			
-			next = DateTime.FromOADate((((int) ((apocCalendar.ToOADate() - 39504.1875) / 0.375) + 1) * 0.375 + 39504.1875));
+			next = DateTime.FromOADate((((int) ((koreaTime.ToOADate() - 39504.1875) / 0.375) + 1) * 0.375 + 39504.1875));
 		}
 		
 		public override String ToString()

@@ -21,7 +21,7 @@ namespace DHOAgent.Utils
 		{
 			long result = 0;
 			long count = 1;
-			int count2 = 0;
+			int digitCount = 0;
 
 			while (x >= 0)
 			{
@@ -42,7 +42,7 @@ namespace DHOAgent.Utils
 				}
 				result += digit * count;
 				x -= WIDTH;
-				if (comma && ++count2 % 3 == 0) x -= WIDTH / 2;
+				if (comma && ++digitCount % 3 == 0) x -= WIDTH / 2;
 				count *= 10;
 			}
 			return result;
