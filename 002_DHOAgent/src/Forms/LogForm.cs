@@ -34,7 +34,7 @@ namespace DHOAgent.Forms
 
 		protected override void Dispose(bool disposing)
 		{
-			this.Hide();
+			if (disposing) this.Hide();
 		}
 	}
 }
